@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Net;
 using System.Runtime.InteropServices;
+using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -1395,6 +1397,99 @@ namespace MT4Interface
         private void Form1_MouseUp(object sender, MouseEventArgs e)
         {
             mouseDown = false;
+        }
+
+        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (mouseDown)
+            {
+                // The form moves under the mouse, so the press point stays where it was in client
+                // coordinates and the travel is the distance from it.
+                this.Location = new Point(this.Location.X + e.X - lastLocation.X, this.Location.Y + e.Y - lastLocation.Y);
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // A box with no saved value starts ticked. Restoring a box fires its CheckedChanged,
+            // which before doneInitialize only writes the registry.
+            foreach (Control c in this.panel2.Controls)
+            {
+                ((CheckBox)c).Checked = GetRegistry(c.Name) != "0";
+            }
+            foreach (CheckBox cb in new CheckBox[] { this.m5CheckBox, this.m15CheckBox, this.m30CheckBox, this.h1CheckBox, this.h4CheckBox, this.dCheckBox })
+            {
+                cb.Checked = GetRegistry(cb.Name) != "0";
+            }
+            this.onTopCheckBox.Checked = GetRegistry("ontop") == "1";
+            this.License = GetRegistry("license");
+            this.licenseTextBox.Text = this.License;
+            CheckSsid();
+            // A grid binds its table again when its handle is made, which shows the hidden id
+            // column; both are made here, before the first list arrives while they are hidden.
+            IntPtr chartHandle = this.chartGridView.Handle;
+            IntPtr monitorHandle = this.monitorGridView.Handle;
+            this.doneInitialize = true;
+        }
+
+        /// <summary>
+        /// Shows the patterns of FormContainer.CurrentChartJson that pass ChartFilter, each with
+        /// its position in the JSON array as the id in column 0.
+        /// </summary>
+        public void DisplayChartPatternList()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("id", typeof(int));
+            table.Columns.Add("Pattern");
+            table.Columns.Add("Type");
+            table.Columns.Add("Status");
+            if (FormContainer.CurrentChartJson != "")
+            {
+                var patterns = new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(FormContainer.CurrentChartJson);
+                for (var i = 0; i < patterns.Count; i++)
+                {
+                    string name = (string)patterns[i]["name"];
+                    string type = (string)patterns[i]["type"];
+                    string status = (string)patterns[i]["status"];
+                    if (ChartFilter(name, type, status))
+                    {
+                        table.Rows.Add(i, name, type, status);
+                    }
+                }
+            }
+            UpdateChartPatternList(table);
+        }
+
+        /// <summary>
+        /// Asks the licence server named by the MT4_LICENSE_SERVER environment variable whether
+        /// License is valid. The answer is JSON: "valid", "ssid" and the "message" for the status
+        /// line.
+        /// </summary>
+        public void CheckSsid()
+        {
+            this.LicenseValid = false;
+            this.Ssid = "";
+            try
+            {
+                string answer;
+                using (WebClient client = new WebClient())
+                {
+                    client.QueryString.Add("license", this.License);
+                    client.QueryString.Add("version", this.Version);
+                    answer = client.DownloadString(Environment.GetEnvironmentVariable("MT4_LICENSE_SERVER"));
+                }
+                var result = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(answer);
+                if ((bool)result["valid"])
+                {
+                    this.Ssid = (string)result["ssid"];
+                    this.LicenseValid = true;
+                }
+                UpdateAppStatus((string)result["message"]);
+            }
+            catch (Exception)
+            {
+                UpdateAppStatus("License server can't be reached");
+            }
         }
 
         private void SaveRegistry(string k,string v)
