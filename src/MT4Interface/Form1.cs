@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Web.Script.Serialization;
@@ -1413,11 +1414,7 @@ namespace MT4Interface
         {
             // A box with no saved value starts ticked. Restoring a box fires its CheckedChanged,
             // which before doneInitialize only writes the registry.
-            foreach (Control c in this.panel2.Controls)
-            {
-                ((CheckBox)c).Checked = GetRegistry(c.Name) != "0";
-            }
-            foreach (CheckBox cb in new CheckBox[] { this.m5CheckBox, this.m15CheckBox, this.m30CheckBox, this.h1CheckBox, this.h4CheckBox, this.dCheckBox })
+            foreach (CheckBox cb in this.panel2.Controls.OfType<CheckBox>().Concat(this.monitorpanel.Controls.OfType<CheckBox>()))
             {
                 cb.Checked = GetRegistry(cb.Name) != "0";
             }
