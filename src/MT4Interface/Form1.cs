@@ -1501,14 +1501,16 @@ namespace MT4Interface
         {
             // CreateSubKey opens the key, or creates it if missing, even when only reading. A
             // missing value comes back as "".
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalveNo-MT4");
-            if (key != null && key.GetValue(k) != null)
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalveNo-MT4"))
             {
-                return key.GetValue(k).ToString();
-            }
-            else
-            {
-                return "";
+                if (key != null && key.GetValue(k) != null)
+                {
+                    return key.GetValue(k).ToString();
+                }
+                else
+                {
+                    return "";
+                }
             }
 
         }
