@@ -156,13 +156,13 @@ namespace MT4Interface
 
         public void UpdateChartPatternList(DataTable table)
         {
-            this.monitorGridView.BeginInvoke(new SampleDelegate(subUpdateChartPatternList),new object[] {table});
+            this.monitorGridView.BeginInvoke(new UpdateTableDelegate(subUpdateChartPatternList),new object[] {table});
 
         }
 
         public void UpdateMonitorList(DataTable table)
         {
-            this.monitorGridView.BeginInvoke(new SampleDelegate(subUpdateMonitorList), new object[] { table });
+            this.monitorGridView.BeginInvoke(new UpdateTableDelegate(subUpdateMonitorList), new object[] { table });
 
         }
 
@@ -1236,7 +1236,7 @@ namespace MT4Interface
             }
         }
 
-        public delegate void EnableDisableDelegate(string[] name, bool[] text);
+        public delegate void EnableDisableDelegate(string[] name, bool[] enable);
 
         private void subEnableDisable(string[] names, bool[] enables)
         {
@@ -1270,14 +1270,14 @@ namespace MT4Interface
         /// exact comparison below keeps only a control whose Name matches in the same case. It
         /// returns the first such control, or null when there is none.
         /// </summary>
-        private Control GetControlByName(string Name)
+        private Control GetControlByName(string name)
         {
-            var controls = Controls.Find(Name, true);
+            var controls = Controls.Find(name, true);
 
             for (var i = 0; i < controls.Length; i++)
             {
                 var control = controls[i];
-                if (control.Name == Name)
+                if (control.Name == name)
                 {
                     return control;
                 }
@@ -1556,10 +1556,10 @@ namespace MT4Interface
         }
         private void licenseTextBox_Leave(object sender, EventArgs e)
         {
-            TextBox cb = (TextBox)sender;
-            if (this.License != cb.Text)
+            TextBox textBox = (TextBox)sender;
+            if (this.License != textBox.Text)
             {
-                this.License = cb.Text;
+                this.License = textBox.Text;
                 SaveRegistry("license", this.licenseTextBox.Text);
                 CheckSsid();
             }
@@ -1668,7 +1668,7 @@ namespace MT4Interface
             this.EventList.Enqueue(100);
         }
 
-        public delegate void SampleDelegate(DataTable table);
+        public delegate void UpdateTableDelegate(DataTable table);
 
     }
 }
