@@ -65,14 +65,14 @@ namespace MT4Interface
         private DataGridView monitorGridView;
         private PictureBox chartLoading;
         private Label appStatusLabel;
-        private PictureBox pictureBox1;
+        private PictureBox logoPictureBox;
         public bool doneInitialize;
         private CheckBox onTopCheckBox;
         private TextBox licenseTextBox;
-        private Label label1;
+        private Label licenseLabel;
         private Label bidLabel;
         private Label askLabel;
-        private Panel panel1;
+        private Panel menuPanel;
         private Button exitbutton;
         private Button monitorbutton;
         private Button chartButton;
@@ -82,7 +82,7 @@ namespace MT4Interface
         private Button backSoloButton;
         private Label trendLabel;
         private Label technicalAnalysisLabel;
-        private Panel panel2;
+        private Panel filterPanel;
         private CheckBox batcheck;
         private CheckBox unknowncheck;
         private CheckBox alternatebatcheck;
@@ -433,7 +433,7 @@ namespace MT4Interface
             DataGridViewCellStyle monitorDefaultStyle = new DataGridViewCellStyle();
             this.bidLabel = new Label();
             this.askLabel = new Label();
-            this.panel1 = new Panel();
+            this.menuPanel = new Panel();
             this.exitbutton = new Button();
             this.monitorbutton = new Button();
             this.chartButton = new Button();
@@ -444,7 +444,7 @@ namespace MT4Interface
             this.backSoloButton = new Button();
             this.trendLabel = new Label();
             this.technicalAnalysisLabel = new Label();
-            this.panel2 = new Panel();
+            this.filterPanel = new Panel();
             this.batcheck = new CheckBox();
             this.unknowncheck = new CheckBox();
             this.alternatebatcheck = new CheckBox();
@@ -482,18 +482,18 @@ namespace MT4Interface
             this.monitorScanBtn = new Button();
             this.monitorGridView = new DataGridView();
             this.onTopCheckBox = new CheckBox();
-            this.label1 = new Label();
+            this.licenseLabel = new Label();
             this.licenseTextBox = new TextBox();
             this.appStatusLabel = new Label();
-            this.pictureBox1 = new PictureBox();
-            this.panel1.SuspendLayout();
+            this.logoPictureBox = new PictureBox();
+            this.menuPanel.SuspendLayout();
             this.chartpanel.SuspendLayout();
             ((ISupportInitialize)(this.chartLoading)).BeginInit();
-            this.panel2.SuspendLayout();
+            this.filterPanel.SuspendLayout();
             ((ISupportInitialize)(this.chartGridView)).BeginInit();
             this.monitorpanel.SuspendLayout();
             ((ISupportInitialize)(this.monitorGridView)).BeginInit();
-            ((ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((ISupportInitialize)(this.logoPictureBox)).BeginInit();
             this.SuspendLayout();
 
             this.bidLabel.AutoSize = true;
@@ -512,14 +512,14 @@ namespace MT4Interface
             this.askLabel.TabIndex = 3;
             this.askLabel.Text = "Ask";
 
-            this.panel1.Controls.Add(this.exitbutton);
-            this.panel1.Controls.Add(this.monitorbutton);
-            this.panel1.Controls.Add(this.chartButton);
-            this.panel1.Controls.Add(this.pictureBox1);
-            this.panel1.Location = new Point(1, 2);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(163, 421);
-            this.panel1.TabIndex = 4;
+            this.menuPanel.Controls.Add(this.exitbutton);
+            this.menuPanel.Controls.Add(this.monitorbutton);
+            this.menuPanel.Controls.Add(this.chartButton);
+            this.menuPanel.Controls.Add(this.logoPictureBox);
+            this.menuPanel.Location = new Point(1, 2);
+            this.menuPanel.Name = "menuPanel";
+            this.menuPanel.Size = new Size(163, 421);
+            this.menuPanel.TabIndex = 4;
 
             this.exitbutton.FlatAppearance.BorderSize = 0;
             this.exitbutton.FlatStyle = FlatStyle.Flat;
@@ -585,7 +585,7 @@ namespace MT4Interface
             this.chartpanel.Controls.Add(this.backSoloButton);
             this.chartpanel.Controls.Add(this.trendLabel);
             this.chartpanel.Controls.Add(this.technicalAnalysisLabel);
-            this.chartpanel.Controls.Add(this.panel2);
+            this.chartpanel.Controls.Add(this.filterPanel);
             this.chartpanel.Controls.Add(this.chartGridView);
             this.chartpanel.Location = new Point(182, 61);
             this.chartpanel.Name = "chartpanel";
@@ -625,33 +625,33 @@ namespace MT4Interface
             this.technicalAnalysisLabel.TabIndex = 32;
             this.technicalAnalysisLabel.Text = "Technical Indicator: ";
 
-            this.panel2.Controls.Add(this.batcheck);
-            this.panel2.Controls.Add(this.unknowncheck);
-            this.panel2.Controls.Add(this.alternatebatcheck);
-            this.panel2.Controls.Add(this.bearishcheck);
-            this.panel2.Controls.Add(this.butterflycheck);
-            this.panel2.Controls.Add(this.bullishcheck);
-            this.panel2.Controls.Add(this.cyphercheck);
-            this.panel2.Controls.Add(this.suprescheck);
-            this.panel2.Controls.Add(this.gartleycheck);
-            this.panel2.Controls.Add(this.failedcheck);
-            this.panel2.Controls.Add(this.crabcheck);
-            this.panel2.Controls.Add(this.successfulcheck);
-            this.panel2.Controls.Add(this.deepcrabcheck);
-            this.panel2.Controls.Add(this.flagcheck);
-            this.panel2.Controls.Add(this.sharkcheck);
-            this.panel2.Controls.Add(this.headandshoulderscheck);
-            this.panel2.Controls.Add(this.channelcheck);
-            this.panel2.Controls.Add(this.triplebottomcheck);
-            this.panel2.Controls.Add(this.trianglecheck);
-            this.panel2.Controls.Add(this.tripletopcheck);
-            this.panel2.Controls.Add(this.wedgecheck);
-            this.panel2.Controls.Add(this.doublebottomcheck);
-            this.panel2.Controls.Add(this.doubletopcheck);
-            this.panel2.Location = new Point(17, 247);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(581, 173);
-            this.panel2.TabIndex = 31;
+            this.filterPanel.Controls.Add(this.batcheck);
+            this.filterPanel.Controls.Add(this.unknowncheck);
+            this.filterPanel.Controls.Add(this.alternatebatcheck);
+            this.filterPanel.Controls.Add(this.bearishcheck);
+            this.filterPanel.Controls.Add(this.butterflycheck);
+            this.filterPanel.Controls.Add(this.bullishcheck);
+            this.filterPanel.Controls.Add(this.cyphercheck);
+            this.filterPanel.Controls.Add(this.suprescheck);
+            this.filterPanel.Controls.Add(this.gartleycheck);
+            this.filterPanel.Controls.Add(this.failedcheck);
+            this.filterPanel.Controls.Add(this.crabcheck);
+            this.filterPanel.Controls.Add(this.successfulcheck);
+            this.filterPanel.Controls.Add(this.deepcrabcheck);
+            this.filterPanel.Controls.Add(this.flagcheck);
+            this.filterPanel.Controls.Add(this.sharkcheck);
+            this.filterPanel.Controls.Add(this.headandshoulderscheck);
+            this.filterPanel.Controls.Add(this.channelcheck);
+            this.filterPanel.Controls.Add(this.triplebottomcheck);
+            this.filterPanel.Controls.Add(this.trianglecheck);
+            this.filterPanel.Controls.Add(this.tripletopcheck);
+            this.filterPanel.Controls.Add(this.wedgecheck);
+            this.filterPanel.Controls.Add(this.doublebottomcheck);
+            this.filterPanel.Controls.Add(this.doubletopcheck);
+            this.filterPanel.Location = new Point(17, 247);
+            this.filterPanel.Name = "filterPanel";
+            this.filterPanel.Size = new Size(581, 173);
+            this.filterPanel.TabIndex = 31;
 
             this.batcheck.AutoSize = true;
             this.batcheck.ForeColor = Color.White;
@@ -1087,12 +1087,12 @@ namespace MT4Interface
             this.onTopCheckBox.UseVisualStyleBackColor = true;
             this.onTopCheckBox.CheckedChanged += new EventHandler(this.onTopMostCheckBox_CheckedChanged);
 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(516, 33);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(58, 16);
-            this.label1.TabIndex = 36;
-            this.label1.Text = "License:";
+            this.licenseLabel.AutoSize = true;
+            this.licenseLabel.Location = new Point(516, 33);
+            this.licenseLabel.Name = "licenseLabel";
+            this.licenseLabel.Size = new Size(58, 16);
+            this.licenseLabel.TabIndex = 36;
+            this.licenseLabel.Text = "License:";
 
             this.licenseTextBox.BackColor = Color.FromArgb(34, 34, 34);
             this.licenseTextBox.BorderStyle = BorderStyle.FixedSingle;
@@ -1110,14 +1110,14 @@ namespace MT4Interface
             this.appStatusLabel.Size = new Size(0, 16);
             this.appStatusLabel.TabIndex = 39;
 
-            this.pictureBox1.ImageLocation = "https://res.cloudinary.com/pelbenix/image/upload/q_auto:low/v1540831007/default/whitetextlogo.png";
-            this.pictureBox1.InitialImage = null;
-            this.pictureBox1.Location = new Point(0, 10);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(160, 44);
-            this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 5;
-            this.pictureBox1.TabStop = false;
+            this.logoPictureBox.ImageLocation = "https://res.cloudinary.com/pelbenix/image/upload/q_auto:low/v1540831007/default/whitetextlogo.png";
+            this.logoPictureBox.InitialImage = null;
+            this.logoPictureBox.Location = new Point(0, 10);
+            this.logoPictureBox.Name = "logoPictureBox";
+            this.logoPictureBox.Size = new Size(160, 44);
+            this.logoPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.logoPictureBox.TabIndex = 5;
+            this.logoPictureBox.TabStop = false;
 
             this.AutoScaleDimensions = new SizeF(8F, 16F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -1127,12 +1127,12 @@ namespace MT4Interface
             this.Controls.Add(this.appStatusLabel);
             this.Controls.Add(this.licenseTextBox);
             this.Controls.Add(this.monitorpanel);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.licenseLabel);
             this.Controls.Add(this.onTopCheckBox);
             this.Controls.Add(this.chartpanel);
             this.Controls.Add(this.ChartTimeframe);
             this.Controls.Add(this.ChartSymbol);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.menuPanel);
             this.Controls.Add(this.askLabel);
             this.Controls.Add(this.bidLabel);
             this.Font = new Font("Microsoft Sans Serif", 9.75F);
@@ -1148,17 +1148,17 @@ namespace MT4Interface
             this.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
             this.MouseMove += new MouseEventHandler(this.Form1_MouseMove);
             this.MouseUp += new MouseEventHandler(this.Form1_MouseUp);
-            this.panel1.ResumeLayout(false);
+            this.menuPanel.ResumeLayout(false);
             this.chartpanel.ResumeLayout(false);
             this.chartpanel.PerformLayout();
             ((ISupportInitialize)(this.chartLoading)).EndInit();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.filterPanel.ResumeLayout(false);
+            this.filterPanel.PerformLayout();
             ((ISupportInitialize)(this.chartGridView)).EndInit();
             this.monitorpanel.ResumeLayout(false);
             this.monitorpanel.PerformLayout();
             ((ISupportInitialize)(this.monitorGridView)).EndInit();
-            ((ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((ISupportInitialize)(this.logoPictureBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -1414,7 +1414,7 @@ namespace MT4Interface
         {
             // A box with no saved value starts ticked. Restoring a box fires its CheckedChanged,
             // which before doneInitialize only writes the registry.
-            foreach (CheckBox cb in this.panel2.Controls.OfType<CheckBox>().Concat(this.monitorpanel.Controls.OfType<CheckBox>()))
+            foreach (CheckBox cb in this.filterPanel.Controls.OfType<CheckBox>().Concat(this.monitorpanel.Controls.OfType<CheckBox>()))
             {
                 cb.Checked = GetRegistry(cb.Name) != "0";
             }
