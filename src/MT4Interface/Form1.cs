@@ -1328,8 +1328,7 @@ namespace MT4Interface
             {
                 for (var i = 0; i < chartGridView.ColumnCount; i++)
                 {
-                    Color color = Color.FromArgb(97, 97, 97);
-                    chartGridView.Rows[e.RowIndex].Cells[i].Style.BackColor = color;
+                    chartGridView.Rows[e.RowIndex].Cells[i].Style.BackColor = Color.FromArgb(97, 97, 97);
                 }
             }
         }
@@ -1346,8 +1345,7 @@ namespace MT4Interface
                         // clicked row keeps the hover grey as its selection mark.
                         if (j != RealChartSelectedIndex)
                         {
-                            Color color = Color.FromArgb(34, 34, 34);
-                            chartGridView.Rows[j].Cells[i].Style.BackColor = color;
+                            chartGridView.Rows[j].Cells[i].Style.BackColor = Color.FromArgb(34, 34, 34);
                         }
                         
                     }
@@ -1369,8 +1367,7 @@ namespace MT4Interface
             {
                 // The hidden column 0 must hold a boxed int, otherwise this cast throws. The id
                 // can differ from e.RowIndex once rows are filtered, which is why both are kept.
-                var value = (int)chartGridView.Rows[e.RowIndex].Cells[0].Value;
-                this.SoloIndex = value;
+                this.SoloIndex = (int)chartGridView.Rows[e.RowIndex].Cells[0].Value;
                 this.RealChartSelectedIndex = e.RowIndex;
                 this.CurrentMode = "solo";
                 EventList.Enqueue(0);
@@ -1424,8 +1421,8 @@ namespace MT4Interface
             CheckSsid();
             // A grid binds its table again when its handle is made, which shows the hidden id
             // column; both are made here, before the first list arrives while they are hidden.
-            IntPtr chartHandle = this.chartGridView.Handle;
-            IntPtr monitorHandle = this.monitorGridView.Handle;
+            _ = this.chartGridView.Handle;
+            _ = this.monitorGridView.Handle;
             this.doneInitialize = true;
         }
 
@@ -1598,8 +1595,7 @@ namespace MT4Interface
             {
                 for (var i = 0; i < monitorGridView.ColumnCount; i++)
                 {
-                    Color color = Color.FromArgb(97, 97, 97);
-                    monitorGridView.Rows[e.RowIndex].Cells[i].Style.BackColor = color;
+                    monitorGridView.Rows[e.RowIndex].Cells[i].Style.BackColor = Color.FromArgb(97, 97, 97);
                 }
             }
         }
@@ -1614,8 +1610,7 @@ namespace MT4Interface
                     {
                         if (j != RealMonitorSelectedIndex)
                         {
-                            Color color = Color.FromArgb(34, 34, 34);
-                            monitorGridView.Rows[j].Cells[i].Style.BackColor = color;
+                            monitorGridView.Rows[j].Cells[i].Style.BackColor = Color.FromArgb(34, 34, 34);
                         }
 
                     }
@@ -1627,19 +1622,15 @@ namespace MT4Interface
         {
             if (e.RowIndex >= 0)
             {
-                if (e.RowIndex >= 0)
+                // Clicks are ignored while a scan runs. The flag is the button text, so
+                // "Scanning" must match the text set in monitorScanBtn_Click and replaced in
+                // DoneMonitorScan.
+                if (this.monitorScanBtn.Text != "Scanning")
                 {
-                    // Clicks are ignored while a scan runs. The flag is the button text, so
-                    // "Scanning" must match the text set in monitorScanBtn_Click and replaced in
-                    // DoneMonitorScan.
-                    if (this.monitorScanBtn.Text != "Scanning")
-                    {
-                        var value = (int)monitorGridView.Rows[e.RowIndex].Cells[0].Value;
-                        this.MonitorSelectedIndex = value;
-                        this.RealMonitorSelectedIndex = e.RowIndex;
-                        this.CurrentMode = "monitor";
-                        EventList.Enqueue(5);
-                    }
+                    this.MonitorSelectedIndex = (int)monitorGridView.Rows[e.RowIndex].Cells[0].Value;
+                    this.RealMonitorSelectedIndex = e.RowIndex;
+                    this.CurrentMode = "monitor";
+                    EventList.Enqueue(5);
                 }
             }
         }
